@@ -21,7 +21,7 @@ namespace OpenVPNManager {
         /// </summary>
         public String name;
         /// <summary>
-        /// User expiration expiration_text. As entered by the admin or empty if unlimited. 
+        /// User expiration text. As entered by the admin or empty if unlimited. 
         /// </summary>
         public String expiration_text;
         /// <summary>
